@@ -20,3 +20,4 @@ using System.Runtime.InteropServices;
 [assembly: System.Reflection.AssemblyVersionAttribute("1.0.6.0")]
 [assembly: System.Runtime.InteropServices.ComVisibleAttribute(false)]
 [assembly: System.Runtime.InteropServices.GuidAttribute("acfcd075-889f-4428-8e29-82683037f3c8")]
+[assembly: InternalsVisibleTo("PriviRen.Tests")]

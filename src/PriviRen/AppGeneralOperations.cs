@@ -46,7 +46,7 @@ namespace PriviRen
                 // TripleDes instance; PromptUser is stored as given.
                 subKey.SetValue(AppDefs.KEY_USER_PASSWORD, AppCurrentContext.GetInstance().TripleDes.Encrypt(pluginOptions.Password));
                 subKey.SetValue(AppDefs.KEY_PORTAL_ADDRESS, AppCurrentContext.GetInstance().TripleDes.Encrypt(pluginOptions.PortalAddress));
-                subKey.SetValue(AppDefs.KEY_PROMPT_USER, AppCurrentContext.GetInstance().Settings.PromptUser);
+                subKey.SetValue(AppDefs.KEY_PROMPT_USER, pluginOptions.PromptUser);
 
             }
             catch (Exception ex)
@@ -66,7 +66,7 @@ namespace PriviRen
 
         /// <summary>
         /// Returns null only when reading fails; otherwise it always returns an options object,
-        /// because the portal address is set unconditionally.
+        /// with the defaults where nothing is stored.
         /// </summary>
         public AppPluginOptions GetSettingsFromRegistry()
         {
@@ -86,7 +86,7 @@ namespace PriviRen
                     {
                         pluginOptions = new AppPluginOptions();
                     }
-                    pluginOptions.UserName = value;
+                    pluginOptions.UserName = AppCurrentContext.GetInstance().TripleDes.Decrypt(value);
                 }
                 value = (string)subKey.GetValue("passwd");
                 if (value != null)
@@ -95,15 +95,17 @@ namespace PriviRen
                     {
                         pluginOptions = new AppPluginOptions();
                     }
-                    pluginOptions.Password = value;
+                    pluginOptions.Password = AppCurrentContext.GetInstance().TripleDes.Decrypt(value);
                 }
                 if (pluginOptions == null)
                 {
                     pluginOptions = new AppPluginOptions();
                 }
-                // The portal address is always the default template, whatever is stored in the
-                // registry.
-                pluginOptions.PortalAddress = AppDefs.DEFAULT_URL_ADDRESS;
+                value = (string)subKey.GetValue(AppDefs.KEY_PORTAL_ADDRESS);
+                if (value != null)
+                {
+                    pluginOptions.PortalAddress = AppCurrentContext.GetInstance().TripleDes.Decrypt(value);
+                }
 
                 value = (string)subKey.GetValue(AppDefs.KEY_INSTALL_PATH);
                 if (value != null)
@@ -254,7 +256,10 @@ namespace PriviRen
                         post.PostItems.Add("body", body);
                         // Releases only the Redemption wrapper; the MailItem stays usable for the
                         // later Delete.
-                        System.Runtime.InteropServices.Marshal.ReleaseComObject(safeItem);
+                        if (System.Runtime.InteropServices.Marshal.IsComObject(safeItem))
+                        {
+                            System.Runtime.InteropServices.Marshal.ReleaseComObject(safeItem);
+                        }
                     }
                     post.Type = PostSubmitter.PostTypeEnum.Post;
                     responsestr = post.Post();

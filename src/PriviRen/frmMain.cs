@@ -36,6 +36,9 @@ namespace PriviRen
             _Username = "";
             _Password = "";
 			InitializeComponent();
+            components.Add(notifyIcon);
+            notifyIcon.Icon = this.Icon;
+            notifyIcon.DoubleClick += new EventHandler(showForm);
           
             //if either username or password == "" then we show this thing
             RegistryKey OurKey = Registry.CurrentUser.CreateSubKey("Software\\OWN\\Outlook SMTP Security"); 
@@ -82,6 +85,7 @@ namespace PriviRen
                 {
                     // Hide form again
                     this.Visible = false;
+                    notifyIcon.Visible = true;
                 }
 
                 
@@ -1024,6 +1028,7 @@ namespace PriviRen
                 e.Cancel = true;
                 this.Visible = false;
                 this.ShowInTaskbar = false;
+                notifyIcon.Visible = true;
             }
         }
 
