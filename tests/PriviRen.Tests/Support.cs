@@ -23,19 +23,30 @@ static class Support
     public const string PortalKey = @"Software\OWN\Outlook SMTP Security";
 
     /// <summary>
+    /// The tests' folder, which holds the add-in with its config.xml, as an installer stores it
+    /// </summary>
+    public static readonly string InstallPath = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/') + "/";
+
+    /// <summary>
     /// Starts a portal stand-in with the shipped data, points the portal address at it and
     /// empties the registry and the add-in's context
     /// </summary>
     public static void Fresh()
     {
-        TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-        probe.Start();
-        int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-        probe.Stop();
+        int port = FreePort();
         new Portal.PortalServer(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "portal.xml"), port).Start();
         PortalRedirect.Register(port);
         Registry.CurrentUser.DeleteSubKeyTree(@"Software\OWN", false);
         typeof(AppCurrentContext).GetField("_AppSettings", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+    }
+
+    public static int FreePort()
+    {
+        TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+        probe.Start();
+        int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+        probe.Stop();
+        return port;
     }
 
     public static void StoreCredentials(string password)
