@@ -41,7 +41,6 @@ namespace Microsoft.Office.Core
 
         public void Delete()
         {
-            Strip.Parent.Controls.Remove(Strip);
             Strip.Dispose();
         }
     }

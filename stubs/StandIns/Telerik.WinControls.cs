@@ -68,6 +68,17 @@ namespace Telerik.WinControls
     public class RadForm : Form, ISupportInitialize
     {
         public string ThemeName { get; set; }
+
+        /// <summary>
+        /// Mono recreates the window when this changes and maps it again even while the form is
+        /// hidden; a hidden window is in no taskbar, so the change is left to the next showing
+        /// </summary>
+        public new bool ShowInTaskbar
+        {
+            get { return base.ShowInTaskbar; }
+            set { if (Visible || !IsHandleCreated) { base.ShowInTaskbar = value; } }
+        }
+
         void ISupportInitialize.BeginInit() { }
         void ISupportInitialize.EndInit() { }
     }
