@@ -16,6 +16,7 @@ public class AddInTests
     private const string Chart = "agentchart.php?username=user@example.com&password=secret";
     private readonly Microsoft.Office.Interop.Outlook.Application outlook = new Microsoft.Office.Interop.Outlook.Application();
     private readonly Items inbox;
+    private ThisAddIn addIn;
 
     /// <summary>
     /// Installs the add-in and fills the inbox as the host does
@@ -34,7 +35,7 @@ public class AddInTests
 
     private frmMain Start()
     {
-        ThisAddIn addIn = new ThisAddIn { HostApplication = outlook };
+        addIn = new ThisAddIn { HostApplication = outlook };
         addIn.OnStartup();
         return Get<frmMain>(addIn, "mainForm");
     }
@@ -57,9 +58,7 @@ public class AddInTests
     [Fact]
     public void StartShowsSettingsFirstThenStaysInTheTray()
     {
-        ThisAddIn addIn = new ThisAddIn { HostApplication = outlook };
-        addIn.OnStartup();
-        frmMain form = Get<frmMain>(addIn, "mainForm");
+        frmMain form = Start();
         Assert.True(form.Visible && Get<Panel>(form, "pnlSETTINGS").Visible);
         Assert.Equal(new[] { "Report Spam", "Investigate", "Settings" }, Buttons().Select(b => b.Text));
         addIn.OnShutdown();
