@@ -377,7 +377,6 @@ namespace Telerik.WinControls.UI
     {
         public RadGridView()
         {
-            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
             ReadOnly = true;
             AllowUserToAddRows = false;
             RowHeadersVisible = false;
