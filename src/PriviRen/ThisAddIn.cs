@@ -47,19 +47,27 @@ namespace PriviRen
 
             mainForm = new frmMain();
 
-            object missing = context.myMissing;
             commandBar = this.Application.ActiveExplorer().CommandBars.Add(context.Settings.GroupText,
-                Office.MsoBarPosition.msoBarTop, missing, true);
-            btnReport = commandBar.Controls.Add(Office.MsoControlType.msoControlButton, missing, missing, missing, true);
-            btnReport.Caption = context.Settings.ButtonText;
+                Office.MsoBarPosition.msoBarTop, context.myMissing, true);
+            btnReport = AddButton(context.Settings.ButtonText, btnReport_Click);
             btnReport.TooltipText = context.Settings.ToolTipText;
-            btnReport.Click += new Office._CommandBarButtonEvents_ClickEventHandler(btnReport_Click);
-            btnInvestigate = commandBar.Controls.Add(Office.MsoControlType.msoControlButton, missing, missing, missing, true);
-            btnInvestigate.Caption = "Investigate";
-            btnInvestigate.Click += new Office._CommandBarButtonEvents_ClickEventHandler(btnInvestigate_Click);
-            btnSettings = commandBar.Controls.Add(Office.MsoControlType.msoControlButton, missing, missing, missing, true);
-            btnSettings.Caption = "Settings";
-            btnSettings.Click += new Office._CommandBarButtonEvents_ClickEventHandler(btnSettings_Click);
+            btnInvestigate = AddButton("Investigate", btnInvestigate_Click);
+            btnSettings = AddButton("Settings", btnSettings_Click);
+        }
+
+        /// <summary>
+        /// Add a button to the add-in's command bar
+        /// </summary>
+        /// <param name="caption">Button caption</param>
+        /// <param name="click">Click handler</param>
+        /// <returns>The button</returns>
+        private Office.CommandBarButton AddButton(string caption, Office._CommandBarButtonEvents_ClickEventHandler click)
+        {
+            object missing = AppCurrentContext.GetInstance().myMissing;
+            Office.CommandBarButton button = commandBar.Controls.Add(Office.MsoControlType.msoControlButton, missing, missing, missing, true);
+            button.Caption = caption;
+            button.Click += click;
+            return button;
         }
 
         private void ThisAddIn_Shutdown(object sender, EventArgs e)
