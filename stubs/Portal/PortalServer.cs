@@ -81,8 +81,7 @@ namespace Portal
                         query = HttpUtility.ParseQueryString(reader.ReadToEnd());
                     }
                 }
-                string answer;
-                lock (users) { answer = Answer(context.Request.Url.AbsolutePath, query); }
+                string answer = Answer(context.Request.Url.AbsolutePath, query);
                 if (answer == null) { context.Response.StatusCode = 404; answer = "Not found"; }
                 byte[] bytes = Encoding.UTF8.GetBytes(answer);
                 context.Response.ContentType = answer.StartsWith("<html>") ? "text/html; charset=utf-8" : "text/plain; charset=utf-8";
