@@ -231,6 +231,7 @@ namespace PriviRen
             }
             generalMessage.TopMost = true;
             generalMessage.ShowDialog();
+            generalMessage.Dispose();
 
             return (generalMessage.OkPressed) ? (true) :
                 (false);

@@ -1,4 +1,6 @@
 using System;
+using System.Security.Cryptography;
+using System.Text;
 using System.Windows.Forms;
 using System.Web;
 using Microsoft.Win32;
@@ -201,10 +203,12 @@ namespace PriviRen
                     // default URL template.
                     post.Url = AppDefs.DEFAULT_URL_ADDRESS.Replace("$PORTAL", AppCurrentContext.GetInstance().Settings.PortalAddress);
                     // Credentials are read from this fixed key, not from the add-in key used by
-                    // the settings methods; missing values are posted as empty strings.
+                    // the settings methods, the password as frmMain protected it; missing values are
+                    // posted as empty strings.
                     RegistryKey subKey = Registry.CurrentUser.CreateSubKey(@"Software\OWN\Outlook SMTP Security");
                     string username = Convert.ToString(subKey.GetValue("email", String.Empty));
-                    string password = Convert.ToString(subKey.GetValue("passwd", String.Empty));
+                    string password = UnprotectPassword(Convert.ToString(subKey.GetValue("passwd", String.Empty)));
+                    subKey.Close();
                     post.PostItems.Add("username", username);
                     post.PostItems.Add("password", password);
                     Outlook.MailItem mailitem = null;
@@ -273,8 +277,8 @@ namespace PriviRen
                             return null;
                         }
                         // Deletion happens only after a non-empty reply that is not an error, so a
-                        // failed or empty post keeps the message.
-                        if (deletemessage)
+                        // failed or empty post keeps the message; only a mail item is deleted.
+                        if (deletemessage && mailitem != null)
                         {
                             // user wants the email deleted anyway, so go ahead and do it
                             mailitem.Delete();
@@ -295,6 +299,33 @@ namespace PriviRen
                 GC.WaitForPendingFinalizers();
             }
             return responsestr;
+        }
+
+        /// <summary>
+        /// Protects the account password for the current Windows user (DPAPI) before it is stored
+        /// </summary>
+        /// <param name="password">Plain password</param>
+        /// <returns>The protected password as base64 text</returns>
+        public static string ProtectPassword(string password)
+        {
+            return Convert.ToBase64String(ProtectedData.Protect(Encoding.UTF8.GetBytes(password), null, DataProtectionScope.CurrentUser));
+        }
+
+        /// <summary>
+        /// Reads a password stored by ProtectPassword
+        /// </summary>
+        /// <param name="stored">Protected password as base64 text</param>
+        /// <returns>The plain password, or an empty string when it cannot be read</returns>
+        public static string UnprotectPassword(string stored)
+        {
+            try
+            {
+                return Encoding.UTF8.GetString(ProtectedData.Unprotect(Convert.FromBase64String(stored), null, DataProtectionScope.CurrentUser));
+            }
+            catch (Exception)
+            {
+                return String.Empty;
+            }
         }
 
         #endregion

@@ -44,7 +44,8 @@ namespace PriviRen
             RegistryKey OurKey = Registry.CurrentUser.CreateSubKey("Software\\OWN\\Outlook SMTP Security"); 
             
             txtEmail.Text = Convert.ToString(OurKey.GetValue("email",""));
-            txtPasswd.Text = Convert.ToString(OurKey.GetValue("passwd",""));
+            txtPasswd.Text = AppGeneralOperations.UnprotectPassword(Convert.ToString(OurKey.GetValue("passwd","")));
+            OurKey.Close();
            
             this.Visible = false;
             InitializeForm();
@@ -70,7 +71,8 @@ namespace PriviRen
                 RegistryKey OurKey = Registry.CurrentUser.CreateSubKey("Software\\OWN\\Outlook SMTP Security");               
                 
                 Username = Convert.ToString(OurKey.GetValue("email",""));
-                Password = Convert.ToString(OurKey.GetValue("passwd",""));
+                Password = AppGeneralOperations.UnprotectPassword(Convert.ToString(OurKey.GetValue("passwd","")));
+                OurKey.Close();
 
                 if (Username.Length <= 0 || Password.Length <= 0)
                 {
@@ -119,6 +121,7 @@ namespace PriviRen
 
                 RegistryKey OurKey = Registry.CurrentUser.OpenSubKey("Software\\OWN\\Outlook SMTP Security");
                 absText = (String) OurKey.GetValue("InstallPath");
+                OurKey.Close();
 
                 
             }
@@ -201,7 +204,7 @@ namespace PriviRen
             pnlSETTINGS.Visible = false;
             pnlSETTINGS.Dock = DockStyle.None;
 
-            wbStats.Url = new Uri(String.Format("https://admin.quarantine.example/agentchart.php?username={0}&password={1}", Username, Password));
+            wbStats.Url = new Uri(String.Format("https://admin.quarantine.example/agentchart.php?username={0}&password={1}", HttpUtility.UrlEncode(Username), HttpUtility.UrlEncode(Password)));
             pnlSTATSMAIN.BringToFront();
             pnlSTATSMAIN.Dock = DockStyle.Fill;
             pnlSTATSMAIN.Visible = true;
@@ -575,15 +578,15 @@ namespace PriviRen
             switch (Type)
             {
                 case 0:
-                    SpamInformation = GetWebData(String.Format("https://admin.quarantine.example/quarantineoutlook.php?username={0}&password={1}&action=viewspam&range={2}", Username, Password, Range));
+                    SpamInformation = GetWebData(String.Format("https://admin.quarantine.example/quarantineoutlook.php?username={0}&password={1}&action=viewspam&range={2}", HttpUtility.UrlEncode(Username), HttpUtility.UrlEncode(Password), Range));
                 break;
 
                 case 1:
-                SureSpamInformation = GetWebData(String.Format("https://admin.quarantine.example/quarantineoutlook.php?username={0}&password={1}&action=viewsurespam&range={2}", Username, Password, Range));
+                SureSpamInformation = GetWebData(String.Format("https://admin.quarantine.example/quarantineoutlook.php?username={0}&password={1}&action=viewsurespam&range={2}", HttpUtility.UrlEncode(Username), HttpUtility.UrlEncode(Password), Range));
                 break;
 
                 case 2:
-                    TrustedSenders = GetWebData(String.Format("https://admin.quarantine.example/quarantineoutlook.php?username={0}&password={1}&action=whitelist", Username, Password));
+                    TrustedSenders = GetWebData(String.Format("https://admin.quarantine.example/quarantineoutlook.php?username={0}&password={1}&action=whitelist", HttpUtility.UrlEncode(Username), HttpUtility.UrlEncode(Password)));
                     break;
             }
         }
@@ -668,7 +671,7 @@ namespace PriviRen
                 if (dialogResult == DialogResult.Yes)
                 {
                     // Review the messages
-                    result = GetWebData(String.Format("https://admin.quarantine.example/quarantineoutlook.php?username={0}&password={1}&action=review&spamtype=viewspam", Username, Password));
+                    result = GetWebData(String.Format("https://admin.quarantine.example/quarantineoutlook.php?username={0}&password={1}&action=review&spamtype=viewspam", HttpUtility.UrlEncode(Username), HttpUtility.UrlEncode(Password)));
                 }
 
                 if (result == "OK")
@@ -690,7 +693,7 @@ namespace PriviRen
 
                 if (dialogResult == DialogResult.Yes)
                 {
-                    result = GetWebData(String.Format("https://admin.quarantine.example/quarantineoutlook.php?username={0}&password={1}&action=review&spamtype=viewsurespam", Username, Password));
+                    result = GetWebData(String.Format("https://admin.quarantine.example/quarantineoutlook.php?username={0}&password={1}&action=review&spamtype=viewsurespam", HttpUtility.UrlEncode(Username), HttpUtility.UrlEncode(Password)));
 
                 }
 
@@ -728,7 +731,7 @@ namespace PriviRen
                     if (dialogResult == DialogResult.Yes)
                     {
 
-                        String result = GetWebData(String.Format("https://admin.quarantine.example/quarantineoutlook.php?username={0}&password={1}&action=release&mailitems={2}", Username, Password, messages));
+                        String result = GetWebData(String.Format("https://admin.quarantine.example/quarantineoutlook.php?username={0}&password={1}&action=release&mailitems={2}", HttpUtility.UrlEncode(Username), HttpUtility.UrlEncode(Password), messages));
 
                         if (result == "OK")
                         {
@@ -760,7 +763,7 @@ namespace PriviRen
 
                     if (dialogResult == DialogResult.Yes)
                     {
-                        String result = GetWebData(String.Format("https://admin.quarantine.example/quarantineoutlook.php?username={0}&password={1}&action=release&mailitems={2}", Username, Password, messages));
+                        String result = GetWebData(String.Format("https://admin.quarantine.example/quarantineoutlook.php?username={0}&password={1}&action=release&mailitems={2}", HttpUtility.UrlEncode(Username), HttpUtility.UrlEncode(Password), messages));
 
                         if (result == "OK")
                         {
@@ -800,7 +803,7 @@ namespace PriviRen
 
                     if (dialogResult == DialogResult.Yes)
                     {
-                        String result = GetWebData(String.Format("https://admin.quarantine.example/quarantineoutlook.php?username={0}&password={1}&action=trust&mailitems={2}", Username, Password, messages));
+                        String result = GetWebData(String.Format("https://admin.quarantine.example/quarantineoutlook.php?username={0}&password={1}&action=trust&mailitems={2}", HttpUtility.UrlEncode(Username), HttpUtility.UrlEncode(Password), messages));
 
                         if (result == "OK")
                         {
@@ -832,7 +835,7 @@ namespace PriviRen
 
                     if (dialogResult == DialogResult.Yes)
                     {
-                        String result = GetWebData(String.Format("https://admin.quarantine.example/quarantineoutlook.php?username={0}&password={1}&action=trust&mailitems={2}", Username, Password, messages));
+                        String result = GetWebData(String.Format("https://admin.quarantine.example/quarantineoutlook.php?username={0}&password={1}&action=trust&mailitems={2}", HttpUtility.UrlEncode(Username), HttpUtility.UrlEncode(Password), messages));
 
                         if (result == "OK")
                         {
@@ -878,7 +881,8 @@ namespace PriviRen
                 RegistryKey OurKey = Registry.CurrentUser.CreateSubKey("Software\\OWN\\Outlook SMTP Security");
                 OurKey.SetValue("email", txtEmail.Text);
                 Username = txtEmail.Text;
-                OurKey.SetValue("passwd", txtPasswd.Text);
+                OurKey.SetValue("passwd", AppGeneralOperations.ProtectPassword(txtPasswd.Text));
+                OurKey.Close();
                 Password = txtPasswd.Text;
             }
 
@@ -908,7 +912,7 @@ namespace PriviRen
 
                 if (dialogResult == DialogResult.Yes)
                 {
-                    String result = GetWebData(String.Format("https://admin.quarantine.example/quarantineoutlook.php?username={0}&password={1}&action=addsender&trustedsender={2}", Username, Password, txtTrustedUser.Text));
+                    String result = GetWebData(String.Format("https://admin.quarantine.example/quarantineoutlook.php?username={0}&password={1}&action=addsender&trustedsender={2}", HttpUtility.UrlEncode(Username), HttpUtility.UrlEncode(Password), HttpUtility.UrlEncode(txtTrustedUser.Text)));
 
                     
                     if (result == "OK")
@@ -946,7 +950,7 @@ namespace PriviRen
 
                 if (dialogResult == DialogResult.Yes)
                 {
-                    String result = GetWebData(String.Format("https://admin.quarantine.example/quarantineoutlook.php?username={0}&password={1}&action=deletesenders&senderlist={2}", Username, Password, users));
+                    String result = GetWebData(String.Format("https://admin.quarantine.example/quarantineoutlook.php?username={0}&password={1}&action=deletesenders&senderlist={2}", HttpUtility.UrlEncode(Username), HttpUtility.UrlEncode(Password), HttpUtility.UrlEncode(users)));
 
                     if (result == "OK")
                     {
@@ -999,7 +1003,7 @@ namespace PriviRen
             
             //You need to do authentication or you cannot get the other things
             
-            String str = GetWebData(String.Format("https://admin.quarantine.example/quarantineoutlook.php?username={0}&password={1}&action=login", Username,Password));
+            String str = GetWebData(String.Format("https://admin.quarantine.example/quarantineoutlook.php?username={0}&password={1}&action=login", HttpUtility.UrlEncode(Username), HttpUtility.UrlEncode(Password)));
 
             if (str.Contains("FAIL"))
             {
@@ -1008,10 +1012,10 @@ namespace PriviRen
             else
             {
                 ValidAccess();
-                SpamInformation = GetWebData(String.Format("https://admin.quarantine.example/quarantineoutlook.php?username={0}&password={1}&action=viewspam&range={2}", Username, Password,1));
-                SureSpamInformation = GetWebData(String.Format("https://admin.quarantine.example/quarantineoutlook.php?username={0}&password={1}&action=viewsurespam&range={2}", Username, Password, 1));
+                SpamInformation = GetWebData(String.Format("https://admin.quarantine.example/quarantineoutlook.php?username={0}&password={1}&action=viewspam&range={2}", HttpUtility.UrlEncode(Username), HttpUtility.UrlEncode(Password),1));
+                SureSpamInformation = GetWebData(String.Format("https://admin.quarantine.example/quarantineoutlook.php?username={0}&password={1}&action=viewsurespam&range={2}", HttpUtility.UrlEncode(Username), HttpUtility.UrlEncode(Password), 1));
 
-                TrustedSenders = GetWebData(String.Format("https://admin.quarantine.example/quarantineoutlook.php?username={0}&password={1}&action=whitelist", Username, Password));
+                TrustedSenders = GetWebData(String.Format("https://admin.quarantine.example/quarantineoutlook.php?username={0}&password={1}&action=whitelist", HttpUtility.UrlEncode(Username), HttpUtility.UrlEncode(Password)));
 
             }
         }

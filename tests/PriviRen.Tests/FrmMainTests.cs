@@ -49,7 +49,7 @@ public class FrmMainTests
 
         Get<RadTextBox>(form, "txtPasswd").Text = "wrong";
         Click(form, "sbtnSubmit");
-        Assert.Equal("wrong", Registry.CurrentUser.OpenSubKey(PortalKey).GetValue("passwd"));
+        Assert.NotEqual("wrong", Registry.CurrentUser.OpenSubKey(PortalKey).GetValue("passwd"));
         Assert.False(spamMenu.Enabled);
         Assert.True(Get<PictureBox>(form, "pbError1").Visible);
 
@@ -59,6 +59,12 @@ public class FrmMainTests
         Assert.False(Get<PictureBox>(form, "pbError1").Visible);
         Assert.Contains("Cheap watches", form.SpamInformation);
         Assert.Contains("friend@example.com", form.TrustedSenders);
+
+        Get<RadTextBox>(form, "txtEmail").Text = "first+last@example.com";
+        Get<RadTextBox>(form, "txtPasswd").Text = "p&ss #1+";
+        Click(form, "sbtnSubmit");
+        Assert.True(spamMenu.Enabled);
+        Assert.True(Get<RadMenuItem>(new frmMain(), "radMenuItem1").Enabled);
     }
 
     [Fact]

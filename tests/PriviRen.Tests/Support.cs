@@ -53,7 +53,7 @@ static class Support
     {
         RegistryKey key = Registry.CurrentUser.CreateSubKey(PortalKey);
         key.SetValue("email", User);
-        key.SetValue("passwd", password);
+        key.SetValue("passwd", AppGeneralOperations.ProtectPassword(password));
     }
 
     /// <summary>
