@@ -96,7 +96,7 @@ static class Support
     /// </summary>
     public static void Click(object owner, string name)
     {
-        object control = owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+        object control = Get<object>(owner, name);
         if (control is Telerik.WinControls.UI.RadMenuItem) { ((Telerik.WinControls.UI.RadMenuItem)control).MenuItem.PerformClick(); }
         else { ((Button)control).PerformClick(); }
     }
