@@ -81,7 +81,7 @@ namespace PriviRen
                 // default options instead of an error.
                 subKey = Registry.CurrentUser.CreateSubKey(AppDefs.KEY_ADDINNAME);
                 // **Properties
-                string value = (string)subKey.GetValue("email");
+                string value = (string)subKey.GetValue(AppDefs.KEY_USER_NAME);
                 if (value != null)
                 {
                     if (pluginOptions == null)
@@ -90,7 +90,7 @@ namespace PriviRen
                     }
                     pluginOptions.UserName = AppCurrentContext.GetInstance().TripleDes.Decrypt(value);
                 }
-                value = (string)subKey.GetValue("passwd");
+                value = (string)subKey.GetValue(AppDefs.KEY_USER_PASSWORD);
                 if (value != null)
                 {
                     if (pluginOptions == null)
