@@ -227,8 +227,7 @@ namespace PriviRen
                         // transport headers, which the Outlook object model does not expose on
                         // MailItem.
                         int PR_TRANSPORT_MESSAGEHEADERS = int.Parse("007D001E", System.Globalization.NumberStyles.HexNumber);
-                        string spamHeader = "";
-                        spamHeader = lib.HrGetOneProp(mailitem.MAPIOBJECT, PR_TRANSPORT_MESSAGEHEADERS).ToString();
+                        string spamHeader = lib.HrGetOneProp(mailitem.MAPIOBJECT, PR_TRANSPORT_MESSAGEHEADERS).ToString();
                         post.PostItems.Add("msgheader", spamHeader);
                         // The investigation flag is sent only when the message is kept; a delete
                         // request posts without it.
