@@ -233,8 +233,7 @@ namespace PriviRen
             generalMessage.ShowDialog();
             generalMessage.Dispose();
 
-            return (generalMessage.OkPressed) ? (true) :
-                (false);
+            return generalMessage.OkPressed;
         }
 
         /// <summary>
