@@ -260,7 +260,7 @@ namespace PriviRen
                 this.pictureList.Images.Add(AppDefs.ICON_INVESTIGATE_MASK, Resources.investigate_mask);
 
                 //Get settings from registry
-                AppGeneralOperations generalOps = new PriviRen.AppGeneralOperations();
+                AppGeneralOperations generalOps = new AppGeneralOperations();
                 AppPluginOptions options = generalOps.GetSettingsFromRegistry();
                 if (options == null)
                 {
