@@ -601,8 +601,8 @@ namespace PriviRen
 
             if(txtSearch.Text.ToLower() == "this shit fucking sucks, sam"  || txtSearch.Text.ToLower() == "this shit fucking sucks sam")
             {
-                frmEasterEgg cntStartup = new frmEasterEgg();
-                cntStartup.ShowDialog();
+                frmEasterEgg easterEgg = new frmEasterEgg();
+                easterEgg.ShowDialog();
             }
             string data = RemoveSpecialCharacters(txtSearch.Text);
 
